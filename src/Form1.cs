@@ -509,6 +509,7 @@ namespace Unit1
             {
                 MessageBox.Show("폴더가 선택되지 않았습니다.");
             }
+            folderDlg.Dispose();
 
             //폴더경로를 텍스트 박스에 표시
             if ((folderPath != ""))
@@ -618,6 +619,7 @@ namespace Unit1
             {
                 MessageBox.Show("폴더가 선택되지 않았습니다.");
             }
+            folderDlg.Dispose();
 
             //폴더경로를 텍스트 박스에 표시
             if ((folderPath != ""))
