@@ -18,9 +18,6 @@ namespace Unit1
         /// </summary>
         public void InitializeComponent2()
         {
-            // Local alias for this, matching the style of InitializeComponent.
-            var Form = this;
-
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.tabPage2 = new System.Windows.Forms.TabPage();
@@ -326,7 +323,7 @@ namespace Unit1
             this.tabPage2.Controls.Add(this.WpfPanel1);
 
             // container add
-            Form.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.tabControl1);
 
             // These handlers are added after the ones from InitializeComponent and run after them
             // on each event.
@@ -345,15 +342,13 @@ namespace Unit1
 
         internal void InitializeComponent()
         {
-            var Form = this;
-
-            Form.SuspendLayout();
-            Form.ClientSize = new System.Drawing.Size(758, 437);
-            Form.Name = "Form1";
-            Form.Text = "Form1";
+            this.SuspendLayout();
+            this.ClientSize = new System.Drawing.Size(758, 437);
+            this.Name = "Form1";
+            this.Text = "Form1";
             this.Load += new System.EventHandler(this.Form1_Load);
             this.Resize += new System.EventHandler(this.Form1_Resize);
-            Form.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         /// <summary>
