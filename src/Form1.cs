@@ -520,13 +520,12 @@ namespace Unit1
         /// </summary>
         internal void btnConvert_Click(System.Object sender, System.EventArgs e)
         {
-            bool UseControl = true;
             var src = new System.Text.StringBuilder();
             var target = new System.Text.StringBuilder();
 
             // Output is produced only while radioButton1 is checked. With radioButton2 checked,
             // both panes keep their earlier text.
-            if ((this.radioButton1.Checked == UseControl))
+            if (this.radioButton1.Checked)
             {
                 // The "..." lines are plain text marking where the rest of the project file sits
                 // around these entries. They are not XML and are meant to be removed when the
@@ -629,13 +628,12 @@ namespace Unit1
         /// </summary>
         internal void WpfBtnConvert_Click(System.Object sender, System.EventArgs e)
         {
-            bool UseControl = true;
             var src = new System.Text.StringBuilder();
             var target = new System.Text.StringBuilder();
 
             // Output is produced only while WpfRadioButton1 is checked. Otherwise both panes keep
             // their earlier text.
-            if ((this.WpfRadioButton1.Checked == UseControl))
+            if (this.WpfRadioButton1.Checked)
             {
                 src.Append("..." + Environment.NewLine);
                 // In the source listing the code-behind is a self-closing Compile element with no
